@@ -1,0 +1,124 @@
+using UnityEngine;
+
+/// <summary>
+/// Menu button in the bottom-left corner, a quarter of the screen wide and a seventh of it tall.
+/// </summary>
+[System.Serializable]
+public class menu_button_s : MonoBehaviour {
+
+	public Texture2D image;
+	
+	[HideInInspector]
+	public float touch_x;
+	[HideInInspector]
+	public float touch_y;
+	
+	[HideInInspector]
+	public float width;
+	[HideInInspector]
+	public float height;
+		
+	[HideInInspector]
+	public float mask_width;
+	[HideInInspector]
+	public float mask_height;
+	
+	[HideInInspector]
+	public float x;
+	[HideInInspector]
+	public float y;
+	
+	[HideInInspector]
+	public float mask_x;
+	[HideInInspector]
+	public float mask_y;
+	
+	float scale = 1;
+	
+	start_s start_s;
+	
+	public virtual void  Awake (){
+	// This throws if no object named "start" exists.
+	start_s = ((GameObject.Find("start") as GameObject).GetComponent("start_s") as start_s);
+	}
+	
+	 // Use this for initialization
+	 public virtual void  Start (){
+		width = Screen.width/4;
+		height= Screen.height/7;	
+
+		x = 0;
+		y = Screen.height - height;
+				
+		// The mask equals the image size, so the centering blocks below change nothing.
+		mask_width = width;
+		mask_height = height;
+		
+		
+		
+		mask_x = x;
+		mask_y = y;
+		
+		if(mask_width!=width){
+		float difference = mask_width - width;
+		mask_x = mask_x-difference/2;
+		}
+		
+		if(mask_height!=height){
+		float difference = mask_height - height;
+		mask_y = mask_y-difference/2;
+		}
+
+	}
+	
+	// Update is called once per frame
+	 public virtual void  Update (){
+	float x2 = Input.mousePosition.x;
+	float y2 = Screen.height-Input.mousePosition.y;
+	int i;
+	
+	// Scale is reset every frame and is raised to 1.1 only while a touch is inside, which gives a
+	// press highlight.
+	scale = 1;
+	for(i = 0;i<Input.touchCount;i++)
+	{
+		touch_x = Input.GetTouch(i).position.x;
+		touch_y = Screen.height - Input.GetTouch(i).position.y;
+	
+	if( (touch_x > mask_x) && (touch_x < mask_x+mask_width) && (touch_y > mask_y) && (touch_y < mask_y+mask_height))
+	{
+		scale = 1.1f;
+		
+		// Acting on Began fires the scene load once per touch rather than on every frame the
+		// finger is down.
+		if(Input.GetTouch(i).phase == TouchPhase.Began)
+		{
+		Application.LoadLevel("scene_menu");
+		}
+	}
+	
+	
+
+	
+	}
+	
+	
+	}
+	
+	
+	public virtual void  OnGUI (){
+	 	GUIUtility.ScaleAroundPivot(new Vector2(scale,scale),new Vector2(x+width/2,y+height/2));
+	 	GUI.DrawTexture(new Rect(x,y,width,height),image);
+	 }
+	 
+	 public virtual void pause (){
+	  enabled = false;
+	 }
+	 
+	 public virtual void play (){
+	  enabled = true;
+	 }
+	 
+
+	 public virtual void Main (){}
+}
