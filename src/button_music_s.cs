@@ -78,11 +78,11 @@ public class button_music_s : MonoBehaviour {
 		else
 		value = (int)UnityBuiltins.parseFloat(PlayerPrefs.GetString("music"));
 		
-		// Music starts only when the stored value is 1. This needs an AudioSource on the same
-		// object.
+		// The clip is set whatever the stored value, so a later tap can turn the music on. Music
+		// starts only when the stored value is 1. This needs an AudioSource on the same object.
+		audio.clip = mus1;
 		if(UnityBuiltins.parseFloat(PlayerPrefs.GetString("music"))==1)
 		{
-		audio.clip = mus1;
 		audio.Play();
 		}
 

@@ -62,12 +62,16 @@ public class scripts_test {
 
 	[Fact]
 	public void music_toggle_is_stored_and_follows_the_touch (){
-		GameObject gui = new GameObject("gui");
-		gui.AddComponent<AudioSource>();
-		button_music_s music = gui.AddComponent<button_music_s>();
-		music.image_on = texture("on");
-		music.image_off = texture("off");
-		music.mus1 = new AudioClip { name = "mus1" };
+		Func<button_music_s> make = () => {
+			GameObject gui = new GameObject("gui");
+			gui.AddComponent<AudioSource>();
+			button_music_s made = gui.AddComponent<button_music_s>();
+			made.image_on = texture("on");
+			made.image_off = texture("off");
+			made.mus1 = new AudioClip { name = "mus1" };
+			return made;
+		};
+		button_music_s music = make();
 		Assert.Equal("none\nPlay mus1", output(music.Start).Trim().Replace("\r", ""));
 		Assert.Equal("1", PlayerPrefs.GetString("music"));
 		touch(50, 60, TouchPhase.Began);
@@ -77,10 +81,12 @@ public class scripts_test {
 		Assert.Equal("0", PlayerPrefs.GetString("music"));
 		Assert.StartsWith("DrawTexture off", output(music.OnGUI));
 
-		music = gui.AddComponent<button_music_s>();
-		music.mus1 = new AudioClip { name = "mus1" };
-		Input.touches = new Touch[0];
+		music = make();
 		Assert.Equal("", output(music.Start));
+		for(int frame = 1; frame <= 10; frame++)
+		music.Update();
+		Assert.Equal("Play mus1", output(music.Update).Trim());
+		Assert.Equal("1", PlayerPrefs.GetString("music"));
 	}
 
 	// Holds a touch inside the button for 12 frames, then ends it, then lifts it, and returns the
