@@ -22,7 +22,7 @@ public class scripts_test {
 
 	static string output (Action action){
 		TextWriter console = Console.Out;
-		StringWriter written = new StringWriter();
+		StringWriter written = new StringWriter { NewLine = "\n" };
 		Console.SetOut(written);
 		try { action(); } finally { Console.SetOut(console); }
 		return written.ToString();
@@ -72,7 +72,7 @@ public class scripts_test {
 			return made;
 		};
 		button_music_s music = make();
-		Assert.Equal("none\nPlay mus1", output(music.Start).Trim().Replace("\r", ""));
+		Assert.Equal("none\nPlay mus1", output(music.Start).Trim());
 		Assert.Equal("1", PlayerPrefs.GetString("music"));
 		touch(50, 60, TouchPhase.Began);
 		for(int frame = 1; frame <= 10; frame++)
@@ -174,14 +174,14 @@ public class scripts_test {
 	public void submit_signs_in_and_sends_the_score_to_its_board (){
 		submit_button_s button = new GameObject("gui").AddComponent<submit_button_s>();
 		start_s start = GameObject.Find("start").GetComponent("start_s") as start_s;
-		Assert.Equal("EnableDebugLog True\nStartPlay True\nStartConnections", output(() => { button.Awake(); button.Start(); }).Trim().Replace("\r", ""));
+		Assert.Equal("EnableDebugLog True\nStartPlay True\nStartConnections", output(() => { button.Awake(); button.Start(); }).Trim());
 		touch(360, 320, TouchPhase.Began);
 		int[] scores = { 70, 71, 140, 141, 400, 401, 600, 601 };
 		int[] boards = { 1, 2, 2, 3, 3, 4, 4, 5 };
 		for(int i = 0; i < scores.Length; i++)
 		{
 			start.score = scores[i];
-			string[] lines = output(button.Update).Trim().Replace("\r", "").Split('\n');
+			string[] lines = output(button.Update).Trim().Split('\n');
 			Assert.Equal(new[] { "submit was pressed", "BeginUserInitiatedSignIn", "SubmitScore YOUR_LEADERBOARD_ID_" + boards[i] + " " + scores[i], "ShowLeaderboards" }, lines);
 		}
 	}
