@@ -39,7 +39,7 @@ public class menu_button2_s : MonoBehaviour {
 	
 	public virtual void  Awake (){
 	// GameObject.Find returns null when no object named "start" exists, and this line then throws.
-	start_s = ((GameObject.Find("start") as GameObject).GetComponent("start_s") as start_s);
+	start_s = GameObject.Find("start").GetComponent("start_s") as start_s;
 	}
 	
 	 // Use this for initialization

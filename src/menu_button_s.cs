@@ -39,7 +39,7 @@ public class menu_button_s : MonoBehaviour {
 	
 	public virtual void  Awake (){
 	// This throws if no object named "start" exists.
-	start_s = ((GameObject.Find("start") as GameObject).GetComponent("start_s") as start_s);
+	start_s = GameObject.Find("start").GetComponent("start_s") as start_s;
 	}
 	
 	 // Use this for initialization

@@ -67,7 +67,7 @@ public class rotate_button_s : MonoBehaviour {
 		
 		
 		// This throws if no object named "gui_drawer" exists.
-		fall_button_s  = ((GameObject.Find("gui_drawer") as GameObject).GetComponent("fall_button_s") as fall_button_s);
+		fall_button_s  = GameObject.Find("gui_drawer").GetComponent("fall_button_s") as fall_button_s;
 
 	}
 	

@@ -45,7 +45,7 @@ public class submit_button_s : MonoBehaviour {
 		GPGSUnityPlugin.EnableDebugLog(true);
 		GPGSUnityPlugin.StartPlay(true);
 		
-		start_s = ((GameObject.Find("start") as GameObject).GetComponent("start_s") as start_s);
+		start_s = GameObject.Find("start").GetComponent("start_s") as start_s;
 	}
 	
 	// Use this for initialization
