@@ -74,8 +74,6 @@ public class button_moregames_s : MonoBehaviour {
 	
 	// Update is called once per frame
 	 public virtual void  Update (){
-	float x2 = Input.mousePosition.x;
-	float y2 = Screen.height-Input.mousePosition.y;
 	int i;
 	
 	scale = 1;

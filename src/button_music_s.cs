@@ -97,8 +97,6 @@ public class button_music_s : MonoBehaviour {
 	 // Touches are ignored for the first 10 frames after the object starts.
 	 if(step>10)
 	 {
-	float x2 = Input.mousePosition.x;
-	float y2 = Screen.height-Input.mousePosition.y;
 	int i;
 	
 	scale = 1;

@@ -76,10 +76,6 @@ public class left_button_s : MonoBehaviour {
 	
 	// Update is called once per frame
 	 public virtual void  Update (){
-	float x2 = Input.mousePosition.x;
-	// Touch positions have their origin at the bottom left, while GUI rects start at the top left,
-	// so y is flipped to compare against the mask.
-	float y2 = Screen.height-Input.mousePosition.y;
 	int i;
 	int n = 0;
 	if(my_block_s!=null)
@@ -87,6 +83,8 @@ public class left_button_s : MonoBehaviour {
 	for(i = 0;i<Input.touchCount;i++)
 	{
 		touch_x = Input.GetTouch(i).position.x;
+		// Touch positions have their origin at the bottom left, while GUI rects start at the top left,
+		// so y is flipped to compare against the mask.
 		touch_y = Screen.height - Input.GetTouch(i).position.y;
 	
 	if( (touch_x > mask_x) && (touch_x < mask_x+mask_width) && (touch_y > mask_y) && (touch_y < mask_y+mask_height))

@@ -73,8 +73,6 @@ public class menu_button_s : MonoBehaviour {
 	
 	// Update is called once per frame
 	 public virtual void  Update (){
-	float x2 = Input.mousePosition.x;
-	float y2 = Screen.height-Input.mousePosition.y;
 	int i;
 	
 	// Scale is reset every frame and is raised to 1.1 only while a touch is inside, which gives a

@@ -75,8 +75,6 @@ public class rateme_button_s : MonoBehaviour {
 	
 	// Update is called once per frame
 	 public virtual void  Update (){
-	float x2 = Input.mousePosition.x;
-	float y2 = Screen.height-Input.mousePosition.y;
 	int i;
 	
 	scale = 1;

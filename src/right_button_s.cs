@@ -78,8 +78,6 @@ public class right_button_s : MonoBehaviour {
 	
 	// Update is called once per frame
 	 public virtual void  Update (){
-		float x2 = Input.mousePosition.x;
-		float y2 = Screen.height-Input.mousePosition.y;
 		int i;
 		// press is reset every frame and set only when a touch is inside, which lets the block
 		// below clear state after release.

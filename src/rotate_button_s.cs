@@ -73,8 +73,6 @@ public class rotate_button_s : MonoBehaviour {
 	
 	// Update is called once per frame
 	 public virtual void  Update (){
-		float x2 = Input.mousePosition.x;
-		float y2 = Screen.height-Input.mousePosition.y;
 		int i,r =0;
 		
 		

@@ -67,8 +67,6 @@ public class touch_button_script : MonoBehaviour {
 	
 	// Update is called once per frame
 	 public virtual void  Update (){
-	float x2 = Input.mousePosition.x;
-	float y2 = Screen.height-Input.mousePosition.y;
 	int i;
 	
 	scale = 1;

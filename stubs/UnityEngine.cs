@@ -86,16 +86,6 @@ namespace UnityEngine {
 		}
 	}
 
-	public struct Vector3 {
-		public float x, y, z;
-
-		public Vector3 (float x, float y, float z){
-			this.x = x;
-			this.y = y;
-			this.z = z;
-		}
-	}
-
 	public struct Rect {
 		public float x, y, width, height;
 
@@ -131,7 +121,6 @@ namespace UnityEngine {
 	}
 
 	public class Input {
-		public static Vector3 mousePosition;
 		// The current frame's touches, set by the host.
 		public static Touch[] touches = new Touch[0];
 
