@@ -20,6 +20,4 @@ public class back_image_s : MonoBehaviour {
 	 public virtual void  OnGUI (){
 		GUI.DrawTexture(new Rect(0,0,Screen.width,Screen.height),back_image);
 	 }
-
-	 public virtual void Main (){}
 }

@@ -117,6 +117,4 @@ public class button_moregames_s : MonoBehaviour {
 	  enabled = true;
 	 }
 	 
-
-	 public virtual void Main (){}
 }

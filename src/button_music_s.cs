@@ -158,6 +158,4 @@ public class button_music_s : MonoBehaviour {
 	  enabled = true;
 	 }
 	 
-
-	 public virtual void Main (){}
 }

@@ -145,6 +145,4 @@ public class left_button_s : MonoBehaviour {
 	  enabled = true;
 	 }
 	 
-
-	 public virtual void Main (){}
 }

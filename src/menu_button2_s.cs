@@ -119,6 +119,4 @@ public class menu_button2_s : MonoBehaviour {
 	  enabled = true;
 	 }
 	 
-
-	 public virtual void Main (){}
 }

@@ -117,6 +117,4 @@ public class menu_button_s : MonoBehaviour {
 	  enabled = true;
 	 }
 	 
-
-	 public virtual void Main (){}
 }

@@ -123,6 +123,4 @@ public class rateme_button_s : MonoBehaviour {
 	  enabled = true;
 	 }
 	 
-
-	 public virtual void Main (){}
 }

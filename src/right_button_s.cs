@@ -145,6 +145,4 @@ public class right_button_s : MonoBehaviour {
 	  enabled = true;
 	 }
 	 
-
-	 public virtual void Main (){}
 }

@@ -138,6 +138,4 @@ public class rotate_button_s : MonoBehaviour {
 	 	GUI.DrawTexture(new Rect(x,y,width,height),image);
 	 }
 	 
-
-	 public virtual void Main (){}
 }

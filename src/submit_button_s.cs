@@ -142,6 +142,4 @@ public class submit_button_s : MonoBehaviour {
 	  enabled = true;
 	 }
 	 
-
-	 public virtual void Main (){}
 }

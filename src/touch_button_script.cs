@@ -106,6 +106,4 @@ public class touch_button_script : MonoBehaviour {
 	  enabled = true;
 	 }
 	 
-
-	 public virtual void Main (){}
 }
